@@ -77,7 +77,7 @@ namespace BX_struct_space
         FilterWidth = 10,
         OutWidth = 11,
         /// <summary>
-        /// OTHER follows OutWidth = 10, so it is 11.
+        /// OTHER follows OutWidth = 11, so it is 12.
         /// </summary>
         OTHER,
     }
