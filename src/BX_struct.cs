@@ -230,11 +230,10 @@ namespace BX_struct_space
                 s.stuimage_real.path = this.stuimage_real.path;
                 s.stuimage_real.Timestamp = this.stuimage_real.Timestamp;
                 // The copy buffer is sized from width × height × nimageBit / 8, not from the
-                // source buffer length; for 640 × 480 at 8 bits that is 307200 bytes. If the
-                // source buffer is longer, CopyTo throws and the catch leaves this image only
-                // partly copied.
+                // source buffer length; for 640 × 480 at 8 bits that is 307200 bytes. A longer
+                // source gives only the bytes that fit; a shorter one leaves the rest zero.
                 s.stuimage_real.ImageBuffer = new byte[this.stuimage_real.SizeWidth * this.stuimage_real.SizeHeight * this.stuimage_real.nimageBit / 8];
-                this.stuimage_real.ImageBuffer.CopyTo(s.stuimage_real.ImageBuffer, 0);
+                Array.Copy(this.stuimage_real.ImageBuffer, s.stuimage_real.ImageBuffer, Math.Min(this.stuimage_real.ImageBuffer.Length, s.stuimage_real.ImageBuffer.Length));
             }
             catch (Exception)
             { }
@@ -258,7 +257,7 @@ namespace BX_struct_space
                 s.stuimage_show.path = this.stuimage_show.path;
                 s.stuimage_show.Timestamp = this.stuimage_show.Timestamp;
                 s.stuimage_show.ImageBuffer = new byte[this.stuimage_show.SizeWidth * this.stuimage_show.SizeHeight * this.stuimage_show.nimageBit / 8];
-                this.stuimage_show.ImageBuffer.CopyTo(s.stuimage_show.ImageBuffer, 0);
+                Array.Copy(this.stuimage_show.ImageBuffer, s.stuimage_show.ImageBuffer, Math.Min(this.stuimage_show.ImageBuffer.Length, s.stuimage_show.ImageBuffer.Length));
             }
             catch (Exception)
             { }

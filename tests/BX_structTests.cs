@@ -76,17 +76,16 @@ namespace BX_struct_space.Tests
         }
 
         [Fact]
-        public void PairMyCopyTo_OversizedSource_ZeroFillsThatImageAndStillCopiesTheOther()
+        public void PairMyCopyTo_OversizedSource_CopiesTheBytesThatFitIntoBothImages()
         {
             BX_2ImageInfo src = new BX_2ImageInfo()
             {
-                stuimage_real = Image(new byte[9] { 1, 1, 1, 1, 1, 1, 1, 1, 1 }),
-                stuimage_show = Image(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }),
+                stuimage_real = Image(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }),
+                stuimage_show = Image(new byte[] { 9, 8, 7, 6, 5, 4, 3, 2, 1, 0 }),
             };
             BX_2ImageInfo copy = src.MyCopyTo();
-            Assert.Equal(new byte[8], copy.stuimage_real.ImageBuffer);
-            Assert.Equal(99UL, copy.stuimage_real.Timestamp);
-            Assert.Equal(src.stuimage_show.ImageBuffer, copy.stuimage_show.ImageBuffer);
+            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, copy.stuimage_real.ImageBuffer);
+            Assert.Equal(new byte[] { 9, 8, 7, 6, 5, 4, 3, 2 }, copy.stuimage_show.ImageBuffer);
         }
     }
 
