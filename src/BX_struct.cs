@@ -306,7 +306,7 @@ namespace BX_struct_space
         public _stuPulseCurve(int i)
         {
             this.strName = "";
-            this.list_stuPulse = new List<_stuPulse>(); ;
+            this.list_stuPulse = new List<_stuPulse>();
         }
         /// <summary>
         /// The list is new, but _stuPulse is a struct, so each pulse is copied by value. The
@@ -453,7 +453,7 @@ namespace BX_struct_space
             this.bOK = false;
             this.list_oContent = new List<object>();
             this.eRead = new object();
-            this.list_stuCurveR = new List<_stuPulseCurve>(); ;
+            this.list_stuCurveR = new List<_stuPulseCurve>();
         }
         /// <summary>
         /// Both lists are rebuilt so the copy can be changed without touching the original. Objects
