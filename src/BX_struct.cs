@@ -134,7 +134,7 @@ namespace BX_struct_space
         /// </summary>
         public _stuChParm MyCopyTo()
         {
-            _stuChParm s = new _stuChParm()
+            return new _stuChParm()
             {
                 nChNo = this.nChNo,
                 strCh = this.strCh,
@@ -148,7 +148,6 @@ namespace BX_struct_space
                 nsynchroWidth = this.nsynchroWidth,
                 nTwinkleTimes = this.nTwinkleTimes,
             };
-            return s;
         }
     }
     public struct BX_ImageInfo
@@ -171,8 +170,7 @@ namespace BX_struct_space
         /// </summary>
         public BX_ImageInfo MyCopyTo()
         {
-            BX_ImageInfo s;
-            s = new BX_ImageInfo();
+            BX_ImageInfo s = new BX_ImageInfo();
             // Any exception, such as a null ImageBuffer, is swallowed. The returned copy then
             // keeps the fields set before the failure and has a null ImageBuffer.
             try
@@ -211,8 +209,7 @@ namespace BX_struct_space
         /// </summary>
         public BX_2ImageInfo MyCopyTo()
         {
-            BX_2ImageInfo s;          
-            s = new BX_2ImageInfo();
+            BX_2ImageInfo s = new BX_2ImageInfo();
             try
             {
                 s.strFileName = this.strFileName;
@@ -283,7 +280,7 @@ namespace BX_struct_space
         }
         public _stuPulse MyCopyTo()
         {
-            _stuPulse s = new _stuPulse()
+            return new _stuPulse()
             {
                 nDelay = this.nDelay,
                 nWidth = this.nWidth,
@@ -292,7 +289,6 @@ namespace BX_struct_space
                 nDelay_show = this.nDelay_show,
                 nWidth_show = this.nWidth_show,
             };
-            return s;
         }
     }
     public struct _stuPulseCurve
@@ -462,8 +458,7 @@ namespace BX_struct_space
         /// </summary>
         public _stuReturnRes2 MyCopyTo()
         {
-            _stuReturnRes2 s;
-            s = new _stuReturnRes2(0);
+            _stuReturnRes2 s = new _stuReturnRes2(0);
             s.strComm = this.strComm;
             s.strInfo1 = this.strInfo1;
             s.strInfo2 = this.strInfo2;
