@@ -379,10 +379,10 @@ namespace BX_struct_space
             bool bInRange = false;
             try
             {
-                double a = double.Parse(this.min);
-                double b = double.Parse(this.max);
-                double bright = double.Parse(this.current);
-                if (bright >= a && bright <= b)
+                double dMin = double.Parse(this.min);
+                double dMax = double.Parse(this.max);
+                double dCurrent = double.Parse(this.current);
+                if (dCurrent >= dMin && dCurrent <= dMax)
                 {
                     bInRange = true;
                 }
